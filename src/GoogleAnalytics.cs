@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class GoogleAnalytics
+{
+	// The Android activity, which reports the events.
+	public static AndroidJavaObject GAActivity = SoundPoolInit.activity;
+}
