@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class SelectLevel : MonoBehaviour {
 	
-	int playerPrefss;
+	int unlockedLevel;
 	public int loadLevels = 0;
 	public int levelNoUnlock = 0;
 
@@ -14,7 +14,7 @@ public class SelectLevel : MonoBehaviour {
 	// Use this for initialization
 	void Awake () 
 	{
-		playerPrefss = PlayerPrefs.GetInt(AppController.levelUnlock);
+		unlockedLevel = PlayerPrefs.GetInt(AppController.levelUnlock);
 		// Whichever picker's Awake runs last sets this.
 		AppController.levelNoUnlocking = levelNoUnlock;	        
 	}
@@ -22,14 +22,14 @@ public class SelectLevel : MonoBehaviour {
 	void Start () 
 	{
 		// Unlocked when progress reaches levelNoUnlock: saved 2 opens levels with 0, 1 and 2.
-		if(playerPrefss >= levelNoUnlock)
+		if(unlockedLevel >= levelNoUnlock)
 		{
 			gameObject.transform.GetChild(0).gameObject.SetActive(false);
 			gameObject.transform.GetChild(1).gameObject.SetActive(false); 
 			locked=false;
 			
 			// Only the newest unlock plays the sound and particles.
-			if(playerPrefss == levelNoUnlock)
+			if(unlockedLevel == levelNoUnlock)
 			{
 				audio.PlayOneShot(soundss);
 				particles.transform.position = gameObject.transform.position;	
